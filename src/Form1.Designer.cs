@@ -23,6 +23,7 @@ namespace IPReceiver64
             {
                 components.Dispose();
             }
+            if (disposing && rec != null) rec.Active = false;
             base.Dispose(disposing);
         }
 

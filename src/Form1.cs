@@ -75,8 +75,8 @@ namespace IPReceiver64
         }
 
         /// <summary>
-        /// All settings are assigned before Active is set. A non-numeric PID makes int.Parse throw
-        /// first, so nothing starts.
+        /// All settings are assigned before Active is set. A non-numeric PID returns first, so
+        /// nothing starts.
         /// </summary>
         private void c_button_open_Click(object sender, EventArgs e)
         {
@@ -84,7 +84,9 @@ namespace IPReceiver64
             rec.bind2ip = c_text_b2ip.Text;
             rec.bind2port = c_text_b2port.Text;
             rec.URI = c_cb_URI.Text;
-            rec.MPEGTS_PID = int.Parse(c_text_pid.Text);
+            int pid;
+            if (!int.TryParse(c_text_pid.Text, out pid)) return;
+            rec.MPEGTS_PID = pid;
             rec.Active = true;
         }
 
@@ -98,7 +100,8 @@ namespace IPReceiver64
         /// </summary>
         private void c_button_setPID_Click(object sender, EventArgs e)
         {
-            rec.MPEGTS_PID = int.Parse(c_text_pid.Text);
+            int pid;
+            if (int.TryParse(c_text_pid.Text, out pid)) rec.MPEGTS_PID = pid;
         }
 
 

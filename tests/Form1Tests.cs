@@ -151,11 +151,11 @@ namespace IPReceiver64.Tests
         }
 
         [Fact]
-        public void NonNumericPidThrowsAndNothingStarts()
+        public void NonNumericPidStartsNothing()
         {
             Get<ComboBox>("c_cb_URI").Text = "udp://127.0.0.1:" + port;
             Get<TextBox>("c_text_pid").Text = "abc";
-            Assert.Throws<FormatException>(() => Get<Button>("c_button_open").PerformClick());
+            Get<Button>("c_button_open").PerformClick();
             Assert.True(Pump(() => !Get<Button>("c_button_close").Enabled));
             Assert.True(Get<Button>("c_button_open").Enabled);
         }
