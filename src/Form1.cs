@@ -75,7 +75,7 @@ namespace IPReceiver64
         }
 
         /// <summary>
-        /// All settings are assigned before Active is set. A non-numeric PID returns first, so
+        /// All settings are assigned before Active is set. A non-numeric PID makes it return first, so
         /// nothing starts.
         /// </summary>
         private void c_button_open_Click(object sender, EventArgs e)
