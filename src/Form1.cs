@@ -49,7 +49,7 @@ namespace IPReceiver64
             int rcv, lost, rtt, bdw;
             rec.getStreamingStats(0, out rcv, out lost, out bdw, out rtt);
             c_label_info.Text = rec.Description + "\n" +
-                                desc + " [" + rate + "] " + bits + "/" + (int)mode + "/" + (int)pid + "\n" + 
+                                desc + " [" + rate + "] " + bits + "/" + mode + "/" + pid + "\n" + 
                                 rec.BandWidth + " bps\n" +
                                 "Received: " + rcv +
                                 " / lost%: " + lost +
@@ -71,7 +71,7 @@ namespace IPReceiver64
         private void c_cb_SDP_SelectedIndexChanged(object sender, EventArgs e)
         {
             int rate, chan, bits;
-            c_text_SDP.Text = rec.getFormatSDP((int)c_cb_SDP.SelectedIndex, -1, "", -1, out rate, out chan, out bits);
+            c_text_SDP.Text = rec.getFormatSDP(c_cb_SDP.SelectedIndex, -1, "", -1, out rate, out chan, out bits);
         }
 
         /// <summary>
