@@ -25,11 +25,9 @@ namespace IPReceiver64
             rec.addConsumer2(wout.asConsumer());
 
           // extract and fill SDP list
-            string L = rec.FormatList;
-            char[] ssplit = { '\n' };
             // Combo positions must match the FormatList order, because the selected index is
             // passed back to getFormatSDP.
-            foreach (string s in L.Split(ssplit))
+            foreach (string s in rec.FormatList.Split('\n'))
             {
                 c_cb_SDP.Items.Add(s);
             }
