@@ -55,15 +55,15 @@ namespace IPReceiver64
 
 
             // Inputs are read only on Open, so they are locked while active.
-            bool a = rec.Active;
-            c_button_close.Enabled = a;
-            c_button_open.Enabled = !a;
+            bool active = rec.Active;
+            c_button_close.Enabled = active;
+            c_button_open.Enabled = !active;
 
-            c_text_b2ip.Enabled = !a;
-            c_text_b2port.Enabled = !a;
-            c_text_SDP.Enabled = !a;
-            c_cb_URI.Enabled = !a;
-            c_cb_SDP.Enabled = !a;
+            c_text_b2ip.Enabled = !active;
+            c_text_b2port.Enabled = !active;
+            c_text_SDP.Enabled = !active;
+            c_cb_URI.Enabled = !active;
+            c_cb_SDP.Enabled = !active;
         }
 
         private void c_cb_SDP_SelectedIndexChanged(object sender, EventArgs e)
